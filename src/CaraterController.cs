@@ -62,7 +62,7 @@ public class CaraterController : MonoBehaviour
     }
     void Move()
     {
-        
+        transform.Translate(0, 0, axisZ * moveSpeed * Time.deltaTime);
     }
     private void Look()
     {
